@@ -1,0 +1,14 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class MoreGamesButton : ButtonHelper
+{
+	/// <summary>
+	/// Plays the click sound and logs; the listener stays attached.
+	/// </summary>
+	public override void OnClicked ()
+	{
+		soundManager.BtnClickNormal ();
+		print ("OnClicked : " + gameObject.name);
+	}
+}
