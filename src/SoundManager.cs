@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class SoundManager : MonoBehaviour {
+	public AudioSource audioSource;
+	public AudioClip clickClip;
+
+	public void BtnClickNormal () {
+		audioSource.PlayOneShot (clickClip);
+	}
+}
