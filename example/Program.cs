@@ -100,11 +100,11 @@ public static class Scene {
 		} else if (command.StartsWith ("wait ")) {
 			Host.Run (float.Parse (command.Substring (5), CultureInfo.InvariantCulture));
 		} else {
-			var button = Host.objects.FirstOrDefault (g => g.name == command && g.activeInHierarchy && g.GetComponent<Button> () != null);
+			var button = Host.objects.Where (g => g.name == command && g.activeInHierarchy).Select (g => g.GetComponent<Button> ()).FirstOrDefault (b => b != null);
 			if (button == null) {
 				Console.WriteLine ("no active button named " + command);
 			} else {
-				button.GetComponent<Button> ().onClick.Invoke ();
+				button.onClick.Invoke ();
 			}
 		}
 		Host.Frame ();
