@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -5,19 +6,31 @@ using UnityEngine;
 /// </summary>
 public class ButtonFacebook : MonoBehaviour
 {
+    bool appOpened;
+
     public void OnClicked()
     {
 
         string fbScheme = "fb://profile/000000000000000";
         string fbURL = "https://www.facebook.com/example-studio-page";
-        float t = Time.timeSinceLevelLoad;
+        appOpened = false;
 
         Application.OpenURL(fbScheme);
-        // The web page opens only when level time has advanced one second or less since the
-        // app-scheme call.
-        if (Time.timeSinceLevelLoad - t <= 1.0f)
+        StartCoroutine(OpenPage(fbURL));
+    }
+
+    // The app taking over pauses the game.
+    void OnApplicationPause(bool paused)
+    {
+        appOpened |= paused;
+    }
+
+    IEnumerator OpenPage(string fbURL)
+    {
+        //give it 1s then if the url is not opened(facebook app is not installed), open the fb page url
+        yield return new WaitForSeconds(1.0f);
+        if (!appOpened)
         {
-            //give it 1s then if the url is not opened(facebook app is not installed), open the fb page url
             Application.OpenURL(fbURL);
         }
     }

@@ -41,8 +41,13 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void FacebookOpensTheAppThenThePage () {
-		Assert.Equal ("open url: fb://profile/000000000000000\nopen url: https://www.facebook.com/example-studio-page\n", Run ("Facebook"));
+	public void FacebookOpensThePageOnlyWhenTheAppDoesNotTakeOver () {
+		Assert.Equal ("open url: fb://profile/000000000000000\n", Run ("Facebook", "wait 0.9"));
+		Assert.Equal ("open url: https://www.facebook.com/example-studio-page\n", Run ("wait 0.1"));
+		Run ("Facebook");
+		Host.Pause (true);
+		Host.Pause (false);
+		Assert.DoesNotContain ("facebook.com", Run ("wait 1"));
 	}
 
 	[Fact]
