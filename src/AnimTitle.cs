@@ -27,13 +27,13 @@ public class AnimTitle : MonoBehaviour {
 					.SetEase (Ease.InBack);
 				// The grow tween is delayed by the shrink time, so it starts only when that
 				// child's shrink ends.
-				transform.GetChild (i).DOScale (Vector3.one * 1f, time)
+				transform.GetChild (i).DOScale (Vector3.one, time)
 					.SetDelay (time+delay)
 					.SetEase (Ease.OutBack);
 			}
 			// With 5 children this waits 1 + 1 + 2 = 4s, so the last letter's 3s wave ends 1s
 			// before the next.
-			yield return new WaitForSeconds (1 * (time + childCount * 0.05f * 4) + 2);
+			yield return new WaitForSeconds (time + childCount * 0.05f * 4 + 2);
 		}
 
 	}
