@@ -35,7 +35,7 @@ public class ButtonClickLevel : InfinityBaseItem
 		}
 		// With latest level 3, index 3 (level 4) is locked: lock image shown, red channel halved.
 		if (_index + 1 > latestLevel) {
-			text.color = new Color (1 / 2f, 0.9f, 1f, 1f);
+			text.color = new Color (0.5f, 0.9f, 1f, 1f);
 			image.enabled = true;
 		} else {
 			text.color = new Color (1, 0.9f, 1f, 1f);
